@@ -1,0 +1,81 @@
+using UnityEngine;
+
+public class sceneWeapongLeft : MonoBehaviour {
+	public AudioClip btnClick;
+
+	
+	public Texture2D bgnormalTex;
+	public Texture2D bghoverTex;
+	public Texture2D lastTex;
+	
+	// Use this for initialization
+	bool onetime=true;
+	void Awake () {
+		
+		onetime=true;
+		if (sceneGunsController.gunno==1) {
+			
+			GetComponent<GUITexture> ().texture = lastTex;
+		} else {
+			GetComponent<GUITexture> ().texture = bgnormalTex;
+		}
+	}
+	
+	void OnMouseEnter()
+	{
+		
+		
+		
+		if (sceneGunsController.gunno == 1) {
+			
+			GetComponent<GUITexture> ().texture = lastTex;
+		} else {
+			GetComponent<GUITexture> ().texture = bghoverTex;
+		}
+		
+		
+	}
+	void OnMouseExit()
+	{
+		
+		
+		if (sceneGunsController.gunno == 1) {
+			
+			GetComponent<GUITexture> ().texture = lastTex;
+		} else {
+			GetComponent<GUITexture> ().texture = bgnormalTex;
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		
+		if (sceneGunsController.gunno == 1) {
+			GetComponent<GUITexture> ().texture = lastTex;
+			onetime = true;
+		} else {
+			
+			if (onetime) {
+				GetComponent<GUITexture> ().texture = bgnormalTex;
+				onetime = false;
+			}
+			
+		}
+		
+	
+		
+	}
+	void OnMouseDown()
+	{
+
+
+		if (PlayerPrefs.GetInt ("soundfx") == 1) {
+			GetComponent<AudioSource> ().PlayOneShot (btnClick, 0.3F);
+		}
+
+		if (sceneGunsController.gunno > 1) {
+			sceneGunsController.gunno--;
+		}
+	}
+}
