@@ -449,6 +449,12 @@ public class TPSA_AI_ZombieBehaviour : MonoBehaviour
 		if( Life > 0)
 		{
 			Debug.Log ("Goli Lag Gye");
+			Life -= dmg.Damage;
+			animator.SetBool("GetHit", true);
+			if (Life <= 0)
+			{
+				Die();
+			}
 		}
 	}
 	
@@ -466,7 +472,10 @@ public class TPSA_AI_ZombieBehaviour : MonoBehaviour
 	{
 		if(!IsDead)
 		{
-		    
+			IsDead = true;
+			animator.SetBool("Die", true);
+			GUI_Controller.KilledAnimals++;
+			GameController.waveIndexCounter++;
 		}
 	}
 }

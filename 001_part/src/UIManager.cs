@@ -56,7 +56,7 @@ public class UIManager : MonoBehaviour {
         else if(btnName=="btn_1")
         {
 
-            PlayerPrefs.SetInt("mission", 1);
+            PlayerPrefs.SetInt("currentLevel", 1);
 
             Application.LoadLevel("story");
         }
@@ -64,27 +64,27 @@ public class UIManager : MonoBehaviour {
         {
             if (PlayerPrefs.GetInt("LevelActivate2") == 1)
             {
-                PlayerPrefs.SetInt("mission", 2);
+                PlayerPrefs.SetInt("currentLevel", 2);
             }
         }
         else if (btnName == "btn_3")
         {
-            PlayerPrefs.SetInt("mission", 3);
+            PlayerPrefs.SetInt("currentLevel", 3);
             Application.LoadLevel("story");
         }
         else if (btnName == "btn_4")
         {
-            PlayerPrefs.SetInt("mission", 4);
+            PlayerPrefs.SetInt("currentLevel", 4);
             
         }
         else if (btnName == "btn_5")
         {
-            PlayerPrefs.SetInt("mission", 5);
+            PlayerPrefs.SetInt("currentLevel", 5);
           
         }
         else if (btnName == "btn_6")
         {
-            PlayerPrefs.SetInt("mission", 6);
+            PlayerPrefs.SetInt("currentLevel", 6);
        
         }
 
@@ -140,6 +140,6 @@ public class UIManager : MonoBehaviour {
     private void Update()
     {
         print(PlayerPrefs.GetString("Mode"));
-        print(PlayerPrefs.GetInt("mission"));
+        print(PlayerPrefs.GetInt("currentLevel"));
     }
 }

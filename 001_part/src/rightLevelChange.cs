@@ -95,7 +95,7 @@ public class rightLevelChange : MonoBehaviour {
 	}
 	void OnMouseDown()
 	{
-		if (PlayerPrefs.GetInt ("soundfx") == 1) {
+		if (PlayerPrefs.GetInt ("sound") == 1) {
 			GetComponent<AudioSource>().PlayOneShot(btnClick, 0.3F);
 		}
 		if (CurrentLevel.levelcount <= 2) {

@@ -25,7 +25,7 @@ public class sceneBuyButton : MonoBehaviour {
 	void OnMouseDown()
 	{
 
-		if (PlayerPrefs.GetInt ("soundfx") == 1) {
+		if (PlayerPrefs.GetInt ("sound") == 1) {
 			GetComponent<AudioSource>().PlayOneShot(btnClick, 0.3F);
 		}
 

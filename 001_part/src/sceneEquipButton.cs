@@ -30,7 +30,7 @@ public class sceneEquipButton : MonoBehaviour {
 
 
 
-		if (PlayerPrefs.GetInt ("soundfx") == 1) {
+		if (PlayerPrefs.GetInt ("sound") == 1) {
 			GetComponent<AudioSource>().PlayOneShot(btnClick, 0.3F);
 		}
 

@@ -70,7 +70,7 @@ public class sceneWeapongLeft : MonoBehaviour {
 	{
 
 
-		if (PlayerPrefs.GetInt ("soundfx") == 1) {
+		if (PlayerPrefs.GetInt ("sound") == 1) {
 			GetComponent<AudioSource> ().PlayOneShot (btnClick, 0.3F);
 		}
 

@@ -75,7 +75,7 @@ public class sceneWeapongRight : MonoBehaviour {
 	{
 
 
-		if (PlayerPrefs.GetInt ("soundfx") == 1) {
+		if (PlayerPrefs.GetInt ("sound") == 1) {
 						GetComponent<AudioSource> ().PlayOneShot (btnClick, 0.3F);
 				}
 

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class TextureController : MonoBehaviour
+{
+	// which menu texture is active; 3 highlights the weapon button
+	public static int texturestate;
+}
