@@ -30,6 +30,18 @@ public static class Player
 		Engine.Frame();
 	}
 
+	/// <summary>Presses Fire1 at one screen point, moves the pointer to another while it is held, and releases it there.</summary>
+	public static void Drag(Vector3 from, Vector3 to)
+	{
+		Input.mousePosition = from;
+		Input.Press("Fire1");
+		Engine.Frame();
+		Input.mousePosition = to;
+		Engine.Frames(2);
+		Input.Release("Fire1");
+		Engine.Frame();
+	}
+
 	public static void Touch(string name)
 	{
 		var p = ScreenPoint(Find(name));

@@ -50,6 +50,9 @@ public static class Program
 			case "click" when w.Length == 3 && float.TryParse(w[1], out var x) && float.TryParse(w[2], out var y):
 				Player.Click(new Vector3(x, y, 0)); return $"clicked at {x} {y}; scene {scene()}";
 			case "click": Player.Click(w[1]); return $"clicked {w[1]}; scene {scene()}";
+			case "drag":
+				Player.Drag(new Vector3(float.Parse(w[1]), float.Parse(w[2]), 0), new Vector3(float.Parse(w[3]), float.Parse(w[4]), 0));
+				return $"dragged from {w[1]} {w[2]} to {w[3]} {w[4]}; scene {scene()}";
 			case "touch": Player.Touch(w[1]); return $"touched {w[1]}; scene {scene()}";
 			case "key": Player.Key(w[1]); return $"pressed {w[1]}; scene {scene()}";
 			case "send": Player.Send(w[1], w[2], w.Length > 3 ? w[3] : null); Engine.Frame(); return $"sent {w[2]} to {w[1]}; scene {scene()}";
@@ -61,7 +64,7 @@ public static class Program
 			case "load": return Scenes.Load(line.Substring(5).Trim().Trim('"')) ? $"loaded {scene()}" : "no such scene in the build";
 			case "prefs": return string.Join("\n", PlayerPrefs.Lines);
 			case "show": return string.Join("\n", Player.Show());
-			default: return "commands: frames N, click NAME|X Y, touch NAME, key KEY, send NAME METHOD [ARG], enter|stay|exit|collide A B, state NAME LAYER TAG [TIME], load SCENE, prefs, show, quit";
+			default: return "commands: frames N, click NAME|X Y, drag X Y X2 Y2, touch NAME, key KEY, send NAME METHOD [ARG], enter|stay|exit|collide A B, state NAME LAYER TAG [TIME], load SCENE, prefs, show, quit";
 		}
 	}
 }

@@ -33,6 +33,7 @@ namespace UnityEngine
 			Objects.Clear();
 			timers.Clear();
 			hovered = pressed = null;
+			fixedTime = 0;
 			pendingScene = -1;
 			sceneIndex = index;
 			building = true;
