@@ -6,9 +6,13 @@ using UnityEngine;
 /// <summary>What a player does, turned into the engine's input: pointer, touches, keys, UI sends, contacts.</summary>
 public static class Player
 {
-	/// <summary>The scene object of that name, active or not.</summary>
-	public static GameObject Find(string name) =>
-		GameObject.Find(name) ?? Engine.Objects.FirstOrDefault(g => g.name == name);
+	/// <summary>The scene object of that name, active or not; NAME#N is the Nth of that name, from 1, as clones share one.</summary>
+	public static GameObject Find(string name)
+	{
+		var parts = name.Split('#');
+		if (parts.Length == 2) return Engine.Objects.Where(g => g.name == parts[0]).ElementAtOrDefault(int.Parse(parts[1]) - 1);
+		return GameObject.Find(name) ?? Engine.Objects.FirstOrDefault(g => g.name == name);
+	}
 
 	/// <summary>Where the object shows on the screen: its GUITexture's middle, or its collider as the camera sees it.</summary>
 	public static Vector3 ScreenPoint(GameObject g)
@@ -73,7 +77,7 @@ public static class Player
 		GameObject first = Find(a), second = Find(b);
 		foreach (var (self, other) in new[] { (first, second), (second, first) })
 		{
-			var collider = other.GetComponent<Collider>();
+			var collider = other.GetComponent<Collider>() ?? throw new ArgumentException(other.name + " has no collider");
 			if (kind == "collide") self.SendMessage("OnCollisionEnter", new Collision { collider = collider }, SendMessageOptions.DontRequireReceiver);
 			else self.SendMessage("OnTrigger" + char.ToUpper(kind[0]) + kind.Substring(1), collider, SendMessageOptions.DontRequireReceiver);
 		}

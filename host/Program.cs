@@ -14,14 +14,9 @@ public static class Program
 		int shown = 0;
 		void Flush()
 		{
-			// the scripts log every frame; a run of the same line prints once with its count
-			for (int i = shown; i < Engine.Log.Count;)
-			{
-				int j = i;
-				while (j < Engine.Log.Count && Engine.Log[j] == Engine.Log[i]) j++;
-				Console.WriteLine(j - i > 1 ? $"{Engine.Log[i]}  (x{j - i})" : Engine.Log[i]);
-				i = j;
-			}
+			// the scripts log every frame: each line prints once, with its count
+			foreach (var g in Engine.Log.Skip(shown).GroupBy(l => l))
+				Console.WriteLine(g.Count() > 1 ? $"{g.Key}  (x{g.Count()})" : g.Key);
 			shown = Engine.Log.Count;
 		}
 		string first = args.Length > 0 ? string.Join(" ", args) : Engine.Scenes[0].name;

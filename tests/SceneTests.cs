@@ -14,7 +14,7 @@ public class SceneTests
 			PlayerPrefs.SetInt("currentLevel", 1);
 			Engine.Frames(120);
 			Assert.Equal(name, UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
-			Assert.Empty(Engine.Log.Where(l => l != null && (l.StartsWith("Error") || l.StartsWith("Exception"))));
+			Assert.DoesNotContain(Engine.Log, l => l != null && (l.StartsWith("Error") || l.StartsWith("Exception")));
 		}
 	}
 }

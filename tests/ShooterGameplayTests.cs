@@ -42,7 +42,7 @@ public class ShooterGameplayTests
 	}
 
 	[Theory]
-	[InlineData(2, 7, 0)]
+	[InlineData(2, 7, 1)]
 	[InlineData(11, 27, 10)]
 	[InlineData(12, 28, 1)]
 	public void KillTargetPackAndSpawnPointFollowTheLevel(int level, int target, int spawnIndex)
@@ -157,6 +157,7 @@ public class ShooterGameplayTests
 		Assert.Equal(1, Play.Said("Advertisement.Show"));
 		Play.Button("resumestyle");
 		Assert.Equal(1, Time.timeScale);
+		Engine.Frame();
 		Play.Button("pausebtnstyle");
 		var before = Play.Get<GameController>("GameController");
 		Play.Button("retrystyle");

@@ -13,23 +13,23 @@ public class ShooterMenuTests
 	{
 		Play.Scene("Menu");
 		Menu("btn_play");
-		Assert.True(Shown("storendlessPanel") && !Shown("menuPanel"));
+		Assert.True(Shown("StoryEndlessPanel") && !Shown("MenuPanel"));
 		Menu("btn_back");
-		Assert.True(Shown("menuPanel") && !Shown("storendlessPanel"));
+		Assert.True(Shown("MenuPanel") && !Shown("StoryEndlessPanel"));
 		Menu("btn_setting");
-		Assert.True(Shown("soundPanel"));
+		Assert.True(Shown("SoundPanel"));
 		Menu("btn_sback");
-		Assert.True(Shown("menuPanel") && !Shown("soundPanel"));
+		Assert.True(Shown("MenuPanel") && !Shown("SoundPanel"));
 		Menu("btn_mstore");
-		Assert.True(Shown("storePanel"));
+		Assert.True(Shown("StorePanel"));
 		Menu("btn_storeback");
-		Assert.True(Shown("menuPanel") && !Shown("storePanel"));
+		Assert.True(Shown("MenuPanel") && !Shown("StorePanel"));
 		Menu("btn_mstore");
 		Menu("btn_done");
-		Assert.True(Shown("storendlessPanel") && !Shown("storePanel"));
+		Assert.True(Shown("StoryEndlessPanel") && !Shown("StorePanel"));
 		Menu("btn_story");
 		Assert.Equal("story", PlayerPrefs.GetString("Mode"));
-		Assert.True(Shown("storyPanel"));
+		Assert.True(Shown("StoryPanel"));
 		Menu("btn_2");
 		Engine.Frame();
 		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
@@ -113,7 +113,7 @@ public class ShooterMenuTests
 	{
 		Play.Scene("Menu", 2);
 		PlayerPrefs.SetInt("sound", 1);
-		var name = Play.Get<sceneGunsController>("sceneGunsController");
+		var name = Play.Get<sceneGunsController>("GunsController");
 		Assert.Equal("MP5", name.gunname.text);
 		Assert.True(Shown("EquippedButton") && !Shown("BuyButton"));
 		Player.Click("WeaponRight");
@@ -148,7 +148,7 @@ public class ShooterMenuTests
 		var right = Play.Get<sceneWeapongRight>("WeaponRight");
 		Assert.Same(right.lastTex, right.GetComponent<GUITexture>().texture);
 		Player.Click("BuyButton");
-		Assert.True(Shown("insufficientbox"));
+		Assert.True(Shown("InsufficientBox"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Gun5"));
 	}
 
