@@ -98,7 +98,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		public static System.Random source = new System.Random();
+		static readonly System.Random source = new System.Random();
 		public static int Range(int min, int max) => source.Next(min, max);
 		public static float Range(float min, float max) => min + (float)source.NextDouble() * (max - min);
 	}
