@@ -7,12 +7,8 @@ public class ShooterGameplayTests
 {
 	static void Level(int level, string scene = "story", int frames = 2)
 	{
-		PlayerPrefs.file = null;
+		Play.Scene(scene, 0);
 		PlayerPrefs.SetInt("currentLevel", level);
-		Engine.Log.Clear();
-		Time.timeScale = 1;
-		Input.mousePosition = new Vector3(-1, -1, 0);
-		Assert.True(Scenes.Load(scene));
 		Engine.Frames(frames);
 	}
 
