@@ -63,6 +63,15 @@ public static partial class Scenes
 		return t;
 	}
 
+	/// <summary>A screen button: a picture at pixel rect (x, y, w, h) with its own AudioSource for its click sound.</summary>
+	static GameObject Clickable(string name, string texture, float x, float y, float w, float h)
+	{
+		var g = Obj(name);
+		Picture(g, texture, x, y, w, h);
+		g.AddComponent<AudioSource>();
+		return g;
+	}
+
 	static Collider Box(GameObject g, float sx = 1, float sy = 1, float sz = 1)
 	{
 		var c = g.AddComponent<Collider>();

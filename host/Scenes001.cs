@@ -53,14 +53,7 @@ public static partial class Scenes
 		store.magzine = new[] { 0.5f, 0.6f, 0.65f, 0.7f, 0.2f, 0.1f };
 		store.firerate = new[] { 0.7f, 0.75f, 0.65f, 0.8f, 0.3f, 0.15f };
 
-		// the weapon showroom: screen pictures that take the pointer, none overlapping another
-		GameObject Clickable(string name, string texture, float x, float y, float w, float h)
-		{
-			var g = Obj(name);
-			Picture(g, texture, x, y, w, h);
-			g.AddComponent<AudioSource>();
-			return g;
-		}
+		// the weapon showroom: screen buttons that take the pointer, none overlapping another
 		var guns = Obj("GunsController").AddComponent<sceneGunsController>();
 		guns.gunname = Obj("GunName", null, 0.5f, 0.85f).AddComponent<GUIText>();
 		guns.gunprice = Obj("GunPrice", null, 0.5f, 0.78f).AddComponent<GUIText>();

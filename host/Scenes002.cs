@@ -4,12 +4,8 @@ using UnityEngine;
 public static partial class Scenes
 {
 	/// <summary>A screen button of 150x100 pixels with its own AudioSource; its picture starts with the given texture.</summary>
-	static GUITexture Button2D(string name, string texture, float x, float y)
-	{
-		var g = Obj(name);
-		g.AddComponent<AudioSource>();
-		return Picture(g, texture, x, y, 150, 100);
-	}
+	static GUITexture Button2D(string name, string texture, float x, float y) =>
+		Clickable(name, texture, x, y, 150, 100).GetComponent<GUITexture>();
 
 	/// <summary>A 3D button of the menu: a child of the menu at a world position, tagged with its name, boxed, shown by a renderer.</summary>
 	static Renderer Button3D(GameObject menu, string name, float x, float y, float z)
