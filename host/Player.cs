@@ -83,6 +83,13 @@ public static class Player
 		}
 	}
 
+	/// <summary>What a bullet does: the object receives a hit of that damage.</summary>
+	public static void Hit(string name, float damage) =>
+		Find(name).SendMessage("ReceiveDamage", new TPSA_Damage { Damage = damage });
+
+	/// <summary>Puts the object at a world point, as the player's walking would.</summary>
+	public static void Move(string name, Vector3 to) => Find(name).transform.position = to;
+
 	public static void State(string name, int layer, string tag, float time) =>
 		Find(name).GetComponent<Animator>().SetState(layer, tag, time);
 
@@ -101,6 +108,9 @@ public static class Player
 			if (g.GetComponent<UnityEngine.UI.Text>() is UnityEngine.UI.Text t) parts.Add($"text \"{t.text}\"");
 			if (g.GetComponent<UnityEngine.UI.Slider>() is UnityEngine.UI.Slider s) parts.Add($"slider {s.value}");
 			if (g.GetComponent<Light>() is Light l) parts.Add($"light {l.intensity} shadows {l.shadows}");
+			var turn = g.transform.eulerAngles;
+			if (turn.magnitude > 0.01f) parts.Add($"turned {turn}");
+			if (g.GetComponent<Rigidbody>() is Rigidbody body && body.velocity.magnitude > 0) parts.Add($"velocity {body.velocity}");
 			yield return $"  {g.name} {g.transform.position}{(parts.Count > 0 ? ": " + string.Join(", ", parts) : "")}";
 		}
 		foreach (var d in GUI.drawn) yield return $"  GUI {d.kind} {d.content} at {d.rect}";

@@ -56,10 +56,14 @@ public static class Program
 			case "state":
 				Player.State(w[1], int.Parse(w[2]), w[3], w.Length > 4 ? float.Parse(w[4]) : 0.5f); Engine.Frame();
 				return $"{w[1]} layer {w[2]} in state {w[3]}";
+			case "hit": Player.Hit(w[1], float.Parse(w[2])); Engine.Frame(); return $"hit {w[1]} for {w[2]}; scene {scene()}";
+			case "move":
+				Player.Move(w[1], new Vector3(float.Parse(w[2]), float.Parse(w[3]), float.Parse(w[4]))); Engine.Frame();
+				return $"moved {w[1]} to {w[2]} {w[3]} {w[4]}";
 			case "load": return Scenes.Load(line.Substring(5).Trim().Trim('"')) ? $"loaded {scene()}" : "no such scene in the build";
 			case "prefs": return string.Join("\n", PlayerPrefs.Lines);
 			case "show": return string.Join("\n", Player.Show());
-			default: return "commands: frames N, click NAME|X Y, drag X Y X2 Y2, touch NAME, key KEY, send NAME METHOD [ARG], enter|stay|exit|collide A B, state NAME LAYER TAG [TIME], load SCENE, prefs, show, quit";
+			default: return "commands: frames N, click NAME|X Y, drag X Y X2 Y2, touch NAME, key KEY, send NAME METHOD [ARG], enter|stay|exit|collide A B, state NAME LAYER TAG [TIME], hit NAME DAMAGE, move NAME X Y Z, load SCENE, prefs, show, quit";
 		}
 	}
 }

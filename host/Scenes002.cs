@@ -167,7 +167,7 @@ public static partial class Scenes
 		ball.AddComponent<Rigidbody>();
 		ball.AddComponent<AudioSource>();
 		var r = ball.AddComponent<relaunch_ball>();
-		(r.BallRenderer, r.ballTexture, r.ballFinalTexture) = (Look(ball, "ballTexture"), Tex("ballTexture"), Tex("ballFinalTexture"));
+		(r.BallRenderer, r.ballTexture, r.ballFinalTexture) = (Look(ball, "ball"), Tex("ballTexture"), Tex("ballFinalTexture"));
 		var snd = ball.AddComponent<soundrelatedwithball>();
 		(snd.SoundTable, snd.SoundWall, snd.SoundMirror, snd.Sound_Explosion) = (Clip("SoundTable"), Clip("SoundWall"), Clip("SoundMirror"), Clip("Sound_Explosion"));
 		(snd.Sound_bonus, snd.Sound_grill, snd.Sound_window) = (Clip("Sound_bonus"), Clip("Sound_grill"), Clip("Sound_window"));

@@ -225,6 +225,6 @@ namespace UnityEngine
 			set => localRotation = parent == null ? value : new Quaternion(-parent.rotation.x, -parent.rotation.y, -parent.rotation.z, parent.rotation.w) * value;
 		}
 
-		public Vector3 eulerAngles { set => rotation = Quaternion.Euler(value); }
+		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
 	}
 }
