@@ -90,6 +90,9 @@ public static partial class Scenes
 		var highlight = Obj("WeaponHighlight");
 		Picture(highlight, "normaltexture", 60, 620, 120, 120);
 		Blanks(highlight.AddComponent<weaponActive>());
+		// the menu pictures' states: a click on one sets TextureController.texturestate to it
+		highlight.AddComponent<TextureController>().state = 3;
+		map.gameObject.AddComponent<TextureController>().state = 1;
 	}
 
 	/// <summary>Build indexes 1-5 (GamePlay1, GamePlay2, GamePlay3, story, Endless): one level layout.</summary>

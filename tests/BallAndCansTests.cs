@@ -151,15 +151,14 @@ public class BallAndCansTests
 		Assert.Equal(50, Player.Find("left").transform.localPosition.z);
 		Player.Click("right");
 		Assert.Equal(1, PlayerPrefs.GetInt("current_scene_index"));
-		Assert.True(Play.Get<Renderer>("lock").enabled);
+		Assert.False(Play.Get<Renderer>("lock").enabled);
 		Assert.Equal("Points:0/100", Play.Get<GUIText>("textHints").text);
+		Player.Click("right");
+		Assert.True(Play.Get<Renderer>("lock").enabled);
 		Player.Click("scene_picture");
 		Assert.Equal("select scene", Scene);
 		Assert.Equal(1, Play.Said("ShowInterstitial"));
 		Player.Click("left");
-		Assert.Equal(1, PlayerPrefs.GetInt("unlockscene2"));
-		Player.Click("right");
-		Assert.False(Play.Get<Renderer>("lock").enabled);
 		Player.Click("scene_picture");
 		Assert.Equal("s2_level1", Scene);
 	}
@@ -217,13 +216,14 @@ public class BallAndCansTests
 		Shooter.total_throw_ball = 2;
 		Shooter.scoreMultiples = 3;
 		score.scores = 47;
-		Play.Scene("s2_level1", 0);
-		PlayerPrefs.SetInt("BestScore2", 123);
+		Play.Scene("s3_level1", 0);
+		PlayerPrefs.SetInt("BestScore3", 123);
 		Engine.Frame();
 		score.scores = 0;
 		Assert.Equal("Cross_good_texture2", Look("cross_good").name);
 		Assert.Equal("ScoreMultiplier_texture2", Look("score_multiplier").name);
 		Assert.Equal(new[] { "Numbers_texture7", "Numbers_texture4" }, new[] { Look("number0").name, Look("number1").name });
+		Assert.Equal(-43.92951f, Player.Find("number0").transform.localPosition.x);
 		Assert.False(Play.Get<Renderer>("number2").enabled || Play.Get<Renderer>("number3").enabled);
 		Assert.Equal(new[] { "Numbers_texture3", "Numbers_texture2", "Numbers_texture1" },
 			new[] { Look("bestscore0").name, Look("bestscore1").name, Look("bestscore2").name });

@@ -194,16 +194,34 @@ public class ShooterGameplayTests
 	}
 
 	[Fact]
+	public void ZombieAttacksThePlayerWithinReachOncePerIdleTime()
+	{
+		Level(1);
+		var zombie = Play.Zombies()[0];
+		var animator = zombie.GetComponent<Animator>();
+		Assert.False(animator.GetBool("Attack"));
+		Player.Move("Player", zombie.transform.position);
+		Engine.Frame();
+		Assert.True(animator.GetBool("Attack"));
+		animator.SetState(0, "Attack", 0.5f);
+		Engine.Frames(3);
+		Assert.Equal(1, Play.Said("plays AttackAudio"));
+		Assert.False(animator.GetBool("Attack"));
+		Engine.Frames(540);
+		Player.Move("Player", zombie.transform.position + new Vector3(zombie.AttackDistance + 1, 0, 0));
+		Engine.Frames(120);
+		Assert.Equal(1, Play.Said("plays AttackAudio"));
+		Player.Move("Player", zombie.transform.position);
+		Engine.Frame();
+		Assert.Equal(2, Play.Said("plays AttackAudio"));
+	}
+
+	[Fact]
 	public void ZombieReactsToItsAnimatorStates()
 	{
 		Level(1);
 		var zombie = Play.Zombies()[0];
 		var animator = zombie.GetComponent<Animator>();
-		animator.SetBool("Attack", true);
-		animator.SetState(0, "Attack", 0.5f);
-		Engine.Frames(3);
-		Assert.Equal(1, Play.Said("plays AttackAudio"));
-		Assert.False(animator.GetBool("Attack"));
 		animator.SetBool("Scream", true);
 		animator.SetState(0, "Scream", 0.5f);
 		Engine.Frames(3);

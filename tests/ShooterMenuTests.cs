@@ -42,16 +42,27 @@ public class ShooterMenuTests
 	}
 
 	[Fact]
-	public void SecondMissionWaitsForTheNextAreaAndEndlessSetsItsMode()
+	public void UnlockedSecondMissionLoadsTheStory()
 	{
 		Play.Scene("Menu");
 		PlayerPrefs.SetInt("LevelActivate2", 1);
 		Menu("btn_2");
-		Assert.Equal(2, PlayerPrefs.GetInt("currentLevel"));
-		Menu("btn_endless");
 		Engine.Frame();
+		Assert.Equal(2, PlayerPrefs.GetInt("currentLevel"));
+		Assert.Equal("story", SceneManager.GetActiveScene().name);
+	}
+
+	[Fact]
+	public void EndlessOnAFreshInstallPlaysLevelOne()
+	{
+		Play.Scene("Menu");
+		Menu("btn_endless");
+		Engine.Frames(2);
 		Assert.Equal("endless", PlayerPrefs.GetString("Mode"));
 		Assert.Equal("Endless", SceneManager.GetActiveScene().name);
+		Assert.True(Play.Drew("0 / 6"));
+		var spawn = Play.Get<GameController>("GameController").playerPosition[0];
+		Assert.Equal(spawn.transform.position.ToString(), Player.Find("Player").transform.position.ToString());
 	}
 
 	[Fact]
@@ -172,15 +183,13 @@ public class ShooterMenuTests
 	}
 
 	[Fact]
-	public void WeaponButtonLightsWhileItsTextureStateIsThree()
+	public void ClickOnTheWeaponPictureLightsItAndOnAnotherPutsItOut()
 	{
 		Play.Scene("Menu");
 		var weapon = Object.FindObjectOfType<weaponActive>();
-		TextureController.texturestate = 3;
-		Engine.Frame();
+		Player.Click("WeaponHighlight");
 		Assert.Same(weapon.activetexture, weapon.GetComponent<GUITexture>().texture);
-		TextureController.texturestate = 0;
-		Engine.Frame();
+		Player.Click("MapArrow");
 		Assert.Same(weapon.normaltexture, weapon.GetComponent<GUITexture>().texture);
 	}
 

@@ -65,6 +65,10 @@ public class GameController : MonoBehaviour
 
     void Start()
 	{
+		// an unset level (fresh install, or after the store's DeleteAll) plays as level 1
+		if (PlayerPrefs.GetInt ("currentLevel") == 0) {
+			PlayerPrefs.SetInt ("currentLevel", 1);
+		}
 
 		enemyDeathCounter = 0;
 		waveIndexCounter = 0;

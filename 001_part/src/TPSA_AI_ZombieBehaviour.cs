@@ -334,6 +334,14 @@ public class TPSA_AI_ZombieBehaviour : MonoBehaviour
 	
 	void StatusUpdate()
 	{
+		// attack when the target is within reach and the idle time after the last attack has run out
+		if( (AttackTarget != null)
+			&& (Vector3.Distance(transform.position, AttackTarget.position) <= AttackDistance)
+			&& (idleAfterAttackTimeCounter <= 0.0f))
+		{
+			animator.SetBool("Attack", true);
+			idleAfterAttackTimeCounter = idleTimeAfterAttack;
+		}
 	}
 	
 	// agent speed

@@ -65,6 +65,7 @@ public class UIManager : MonoBehaviour {
             if (PlayerPrefs.GetInt("LevelActivate2") == 1)
             {
                 PlayerPrefs.SetInt("currentLevel", 2);
+                Application.LoadLevel("story");
             }
         }
         else if (btnName == "btn_3")

@@ -36,7 +36,14 @@ public class score : MonoBehaviour {
 
 	public void showscore ()
 	{
-		showscore_level2 ();
+		if (sceneNo == 1)
+			showscore_level1 ();
+		else if (sceneNo == 3)
+			showscore_level3 ();
+		else if (sceneNo == 4)
+			showscore_level4 ();
+		else
+			showscore_level2 ();
 	}
 	public void best_scoreshow(){
 		switch (sceneNo) {

@@ -65,6 +65,7 @@ public class selectscene : MonoBehaviour
 		}
 		can_open_scene = true;
 		PlayerPrefs.SetInt(RuntimeServices.op_Addition("unlockscene", 1), 1);
+		check_lockand_unlock_scene(1, total_score);
 		textHints.GetComponent<GUIText>().text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Points: ", total_score), "/"), Score_get_for_next_scene[0]);
 		lock_renderer.GetComponent<Renderer>().enabled = false;
 		int num = 7;
