@@ -170,15 +170,24 @@ public class ShooterGameplayTests
 	{
 		Level(1);
 		var zombie = Play.Zombies()[0];
-		zombie.GetComponent<Animator>().SetState(0, "Attack", 0.5f);
+		var animator = zombie.GetComponent<Animator>();
+		animator.SetState(0, "Attack", 0.5f);
 		Engine.Frame();
+		zombie.Attack(Player.Find("Player"));
 		zombie.Attack(Player.Find("Player"));
 		Assert.Equal(80, GUI_Controller.health);
 		Engine.Frame();
 		Assert.True(Play.Drew("BloodFade"));
 		Engine.Frames(75);
 		Assert.False(Play.Drew("BloodFade"));
-		for (int i = 0; i < 4; i++) zombie.Attack(Player.Find("Player"));
+		for (int i = 0; i < 4; i++)
+		{
+			animator.SetState(0, "Idle", 0);
+			Engine.Frame();
+			animator.SetState(0, "Attack", 0.5f);
+			Engine.Frame();
+			zombie.Attack(Player.Find("Player"));
+		}
 		Engine.Frames(3);
 		Assert.True(Play.Drew("failedbgtext"));
 		Assert.Equal(1, Play.Said("ShowInterstitial"));

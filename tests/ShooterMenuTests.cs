@@ -78,8 +78,10 @@ public class ShooterMenuTests
 	public void StoreWalksTheGunsAndBuyShowsThePrice()
 	{
 		Play.Scene("Menu");
+		PlayerPrefs.SetInt("LevelActivate2", 1);
 		Menu("btn_mstore");
 		Engine.Frame();
+		Assert.Equal(1, PlayerPrefs.GetInt("LevelActivate2"));
 		var store = Object.FindObjectOfType<UIstore>();
 		store.next();
 		Assert.Equal(store.power[1], store.slidrs[0].value);

@@ -65,7 +65,7 @@ public class GameController : MonoBehaviour
 
     void Start()
 	{
-		// an unset level (fresh install, or after the store's DeleteAll) plays as level 1
+		// an unset level (fresh install) plays as level 1
 		if (PlayerPrefs.GetInt ("currentLevel") == 0) {
 			PlayerPrefs.SetInt ("currentLevel", 1);
 		}

@@ -419,7 +419,7 @@ public class TPSA_AI_ZombieBehaviour : MonoBehaviour
 	// attack the enemy
 	public void Attack( GameObject pl)
 	{
-		if( !isAttacking)
+		if( !isAttacking || hitPlayer)
 		{
 			return;
 		}

@@ -21,7 +21,6 @@ public class UIstore : MonoBehaviour {
 
     void Start ()
     {
-           PlayerPrefs.DeleteAll();
         slidrs[0].value = power[indx];
         slidrs[1].value = magzine[indx];
         slidrs[2].value = firerate[indx];
