@@ -27,7 +27,7 @@ public class MusicToggleButton : MonoBehaviour
         //####################################################################################
         public  void OnMouseEnter() 
         {
-                if(PlayerPrefs.GetInt("sound")==1)
+                if(PlayerPrefs.GetInt("sound")==1 && Input.touchCount == 0)
                         this.GetComponent<AudioSource>().PlayOneShot(this.beep);
         }
         public  void OnMouseExit()
@@ -37,6 +37,8 @@ public class MusicToggleButton : MonoBehaviour
         //####################################################################################
 	 public   void OnMouseUp()
         {
+                // a touch toggles in Update; its simulated mouse-up must not toggle back
+                if(Input.touchCount > 0) return;
                 if(MusicToggleButton.is_music_on==true)
 		{
 			MusicToggleButton.is_music_on=false;

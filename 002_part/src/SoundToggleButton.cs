@@ -28,7 +28,7 @@ public class SoundToggleButton : MonoBehaviour
         //####################################################################################
         public  void OnMouseEnter() 
         {
-                if(PlayerPrefs.GetInt("sound")==1)
+                if(PlayerPrefs.GetInt("sound")==1 && Input.touchCount == 0)
                         this.GetComponent<AudioSource>().PlayOneShot(this.beep);
         }
        
@@ -41,6 +41,8 @@ public class SoundToggleButton : MonoBehaviour
         //####################################################################################
 	 public   void OnMouseUp()
         {
+                // a touch toggles in Update; its simulated mouse-up must not toggle back
+                if(Input.touchCount > 0) return;
                 if(SoundToggleButton.is_sound_on==true)
 		{
 			SoundToggleButton.is_sound_on=false;

@@ -255,6 +255,7 @@
 					Application.OpenURL("https://play.google.com/store/apps/developer?id=SolmeVan");
 				
 				this.more_renderer.material.mainTexture = this.more_texture[0];
+				this.credit_renderer.material.mainTexture = this.credit_texture[0];
 			}
 
 		}

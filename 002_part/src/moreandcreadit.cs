@@ -33,7 +33,7 @@ public class moreandcreadit : MonoBehaviour
         public  void OnMouseEnter() 
         {
                 this.gui_texture.texture=this.rollOverTexture;
-                if(PlayerPrefs.GetInt("sound")==1)
+                if(PlayerPrefs.GetInt("sound")==1 && Input.touchCount == 0)
                         this.GetComponent<AudioSource>().PlayOneShot(this.ButtonSound);
                 Debug.Log("PlayerPrefs.GetInt(sound)=  "+PlayerPrefs.GetInt("sound"));
         }
@@ -48,6 +48,8 @@ public class moreandcreadit : MonoBehaviour
 	 public   void OnMouseUp()
         {
                 
+                // a touch opens in Update; its simulated mouse-up must not open again
+                if(Input.touchCount > 0) return;
 		
                 if(buttonName == "credit")
 			GameObject.Find("credits").gameObject.SendMessage("credit_menu_call");

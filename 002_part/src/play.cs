@@ -35,7 +35,7 @@ public class play : MonoBehaviour
         public  void OnMouseEnter() 
         {
                 this.gui_texture.texture=this.rollOverTexture;
-                if(PlayerPrefs.GetInt("sound")==1)
+                if(PlayerPrefs.GetInt("sound")==1 && Input.touchCount == 0)
                         this.GetComponent<AudioSource>().PlayOneShot(this.beep);
                 Debug.Log("PlayerPrefs.GetInt(sound)=  "+PlayerPrefs.GetInt("sound"));
         }
@@ -48,6 +48,9 @@ public class play : MonoBehaviour
        public   void OnMouseUp()
         {
                 
+                // a touch beeps and opens in Update; its simulated mouse-up must not do it again
+                if(Input.touchCount > 0) return;
+		if(PlayerPrefs.GetInt("sound")==1)
 		this.GetComponent<AudioSource>().PlayOneShot(this.beep);
 		
                 if(buttonName == "play")

@@ -183,9 +183,16 @@ namespace UnityEngine
 			if (g != null) foreach (var c in g.components.OfType<MonoBehaviour>().ToArray()) Call(c, message, null);
 		}
 
-		/// <summary>The pointer: the topmost GUITexture under it, else the collider the main camera's ray hits.</summary>
+		/// <summary>The pointer: the topmost GUITexture under it, else the collider the main camera's ray hits.
+		/// As on a phone, the first touch also moves the mouse and presses (Began) or releases (Ended) Fire1.</summary>
 		static void Pointer()
 		{
+			if (Input.touchCount > 0)
+			{
+				Input.mousePosition = Input.touches[0].position;
+				if (Input.touches[0].phase == TouchPhase.Began) Input.Press("Fire1");
+				if (Input.touches[0].phase == TouchPhase.Ended) Input.Release("Fire1");
+			}
 			var p = Input.mousePosition;
 			var over = Objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<GUITexture>())
 				.Where(t => t != null && t.enabled && t.HitTest(p)).OrderByDescending(t => t.transform.position.z)
