@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class select_scene_btn : MonoBehaviour
@@ -36,7 +35,7 @@ public class select_scene_btn : MonoBehaviour
 	{
 		current_scene_index = PlayerPrefs.GetInt("current_scene_index");
 		selected_scene_index = current_scene_index;
-		Debug.Log(RuntimeServices.op_Addition("unlock_scene = ", unlock_scene));
+		Debug.Log("unlock_scene = " + unlock_scene);
 		if (selected_scene_index <= unlock_scene)
 		{
 			Application.LoadLevel("level1");

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class selectscene : MonoBehaviour
@@ -53,7 +52,7 @@ public class selectscene : MonoBehaviour
 		GameObject.Find("Admob").SendMessage("RequestInterstitial");
 		Shooter.levelNo = 1;
 		Debug.Log("select Scene");
-		total_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("Total Score", 1));
+		total_score = PlayerPrefs.GetInt("Total Score" + 1);
 		left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, (float)50);
 		if (PlayerPrefs.GetInt("sound") == 0)
 		{
@@ -64,9 +63,9 @@ public class selectscene : MonoBehaviour
 			is_sound_on = true;
 		}
 		can_open_scene = true;
-		PlayerPrefs.SetInt(RuntimeServices.op_Addition("unlockscene", 1), 1);
+		PlayerPrefs.SetInt("unlockscene" + 1, 1);
 		check_lockand_unlock_scene(1, total_score);
-		textHints.GetComponent<GUIText>().text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Points: ", total_score), "/"), Score_get_for_next_scene[0]);
+		textHints.GetComponent<GUIText>().text = "Points: " + total_score + "/" + Score_get_for_next_scene[0];
 		lock_renderer.GetComponent<Renderer>().enabled = false;
 		int num = 7;
 		Vector3 vector = lock_renderer.transform.localPosition;
@@ -183,11 +182,11 @@ public class selectscene : MonoBehaviour
 				}
 			}
 		}
-		total_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("Total Score", sceneno));
-		Debug.Log(RuntimeServices.op_Addition("obtotal_score = ", sceneno));
+		total_score = PlayerPrefs.GetInt("Total Score" + sceneno);
+		Debug.Log("obtotal_score = " + sceneno);
 		check_lockand_unlock_scene(sceneno, total_score);
 		openScenewindowshow(sceneno);
-		textHints.GetComponent<GUIText>().text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Points:", total_score), "/"), Score_get_for_next_scene[current_scene_index]);
+		textHints.GetComponent<GUIText>().text = "Points:" + total_score + "/" + Score_get_for_next_scene[current_scene_index];
 	}
 
 	public virtual void rightarrow()
@@ -227,11 +226,11 @@ public class selectscene : MonoBehaviour
 				}
 			}
 		}
-		total_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("Total Score", sceneno));
+		total_score = PlayerPrefs.GetInt("Total Score" + sceneno);
 		check_lockand_unlock_scene(sceneno, total_score);
-		Debug.Log(RuntimeServices.op_Addition("obtotal_score = ", sceneno));
+		Debug.Log("obtotal_score = " + sceneno);
 		openScenewindowshow(sceneno);
-		textHints.GetComponent<GUIText>().text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Points:", total_score), "/"), Score_get_for_next_scene[current_scene_index]);
+		textHints.GetComponent<GUIText>().text = "Points:" + total_score + "/" + Score_get_for_next_scene[current_scene_index];
 	}
 
 	public virtual void select_scene()
@@ -239,7 +238,7 @@ public class selectscene : MonoBehaviour
 		GameObject.Find("Admob").SendMessage("ShowInterstitial");
 		if (can_open_scene)
 		{
-			Application.LoadLevel(RuntimeServices.op_Addition(RuntimeServices.op_Addition("s", open_scene_no), "_level1"));
+			Application.LoadLevel("s" + open_scene_no + "_level1");
 		}
 	}
 
@@ -248,13 +247,13 @@ public class selectscene : MonoBehaviour
 		if (obtotal_score >= Score_get_for_next_scene[current_scene_index])
 		{
 			scorrrr = objsceneno + 1;
-			PlayerPrefs.SetInt(RuntimeServices.op_Addition("unlockscene", scorrrr), 1);
+			PlayerPrefs.SetInt("unlockscene" + scorrrr, 1);
 		}
 		int num;
 		Vector3 vector;
 		int num2;
 		Vector3 vector2;
-		if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("unlockscene", objsceneno)) == 1)
+		if (PlayerPrefs.GetInt("unlockscene" + objsceneno) == 1)
 		{
 			lock_renderer.GetComponent<Renderer>().enabled = false;
 			num = 7;
@@ -281,7 +280,7 @@ public class selectscene : MonoBehaviour
 
 	public virtual void openScenewindowshow(int objsceneno)
 	{
-		total_score = PlayerPrefs.GetInt(RuntimeServices.op_Addition("Total Score", objsceneno));
+		total_score = PlayerPrefs.GetInt("Total Score" + objsceneno);
 		if (total_score <= Score_get_for_next_scene[objsceneno - 1])
 		{
 			Shooter.is_show_window_nextsceneopen = false;
