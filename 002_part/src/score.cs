@@ -71,7 +71,7 @@ public class score : MonoBehaviour {
 		} else if (scores >= 10 && scores <= 99) {
 			
 			
-			ans = (int)scores / 10;
+			ans = scores / 10;
 			a = scores - (ans * 10);
 			b = ans;
 			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
@@ -138,7 +138,7 @@ public class score : MonoBehaviour {
 		} else if (scores >= 10 && scores <= 99) {
 			
 			
-			ans = (int)scores / 10;
+			ans = scores / 10;
 			a = scores - (ans * 10);
 			b = ans;
 			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
@@ -202,7 +202,7 @@ public class score : MonoBehaviour {
 		} else if (scores >= 10 && scores <= 99) {
 			
 			
-			ans = (int)scores / 10;
+			ans = scores / 10;
 			a = scores - (ans * 10);
 			b = ans;
 			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
@@ -266,7 +266,7 @@ public class score : MonoBehaviour {
 		} else if (scores >= 10 && scores <= 99) {
 			
 			
-			ans = (int)scores / 10;
+			ans = scores / 10;
 			a = scores - (ans * 10);
 			b = ans;
 			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
@@ -339,7 +339,7 @@ public class score : MonoBehaviour {
 			
 			
 			
-			ans = (int)best_score / 10;
+			ans = best_score / 10;
 			a = best_score - (ans * 10);
 			b = ans;
 			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
@@ -411,7 +411,7 @@ public class score : MonoBehaviour {
 			
 			
 			
-			ans = (int)best_score / 10;
+			ans = best_score / 10;
 			a = best_score - (ans * 10);
 			b = ans;
 			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
@@ -482,7 +482,7 @@ public class score : MonoBehaviour {
 		} else if (best_score >= 10 && best_score <= 99) {
 			
 			
-			ans = (int)best_score / 10;
+			ans = best_score / 10;
 			a = best_score - (ans * 10);
 			b = ans;
 			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
@@ -551,7 +551,7 @@ public class score : MonoBehaviour {
 		} else if (best_score >= 10 && best_score <= 99) {
 			
 			
-			ans = (int)best_score / 10;
+			ans = best_score / 10;
 			a = best_score - (ans * 10);
 			b = ans;
 			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];

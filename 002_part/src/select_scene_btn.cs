@@ -12,14 +12,6 @@ public class select_scene_btn : MonoBehaviour
 	public static int selected_scene_index;
 	private int unlock_scene;
 
-	public select_scene_btn()
-	{
-	}
-
-	static select_scene_btn()
-	{
-	}
-
 	public virtual void Start()
 	{
 		current_scene_index = PlayerPrefs.GetInt("current_scene_index");

@@ -43,17 +43,13 @@ public class selectscene : MonoBehaviour
 		open_scene_no = 1;
 	}
 
-	static selectscene()
-	{
-	}
-
 	public virtual void Start()
 	{
 		GameObject.Find("Admob").SendMessage("RequestInterstitial");
 		Shooter.levelNo = 1;
 		Debug.Log("select Scene");
 		total_score = PlayerPrefs.GetInt("Total Score" + 1);
-		left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, (float)50);
+		left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, 50);
 		if (PlayerPrefs.GetInt("sound") == 0)
 		{
 			is_sound_on = false;
@@ -67,12 +63,9 @@ public class selectscene : MonoBehaviour
 		check_lockand_unlock_scene(1, total_score);
 		textHints.GetComponent<GUIText>().text = "Points: " + total_score + "/" + Score_get_for_next_scene[0];
 		lock_renderer.GetComponent<Renderer>().enabled = false;
-		int num = 7;
 		Vector3 vector = lock_renderer.transform.localPosition;
-		float num2;
-		vector.z = num2 = num;
-		Vector3 vector2;
-		lock_renderer.transform.localPosition = vector2 = vector;
+		vector.z = 7;
+		lock_renderer.transform.localPosition = vector;
 		openScenewindowshow(1);
 	}
 
@@ -160,25 +153,25 @@ public class selectscene : MonoBehaviour
 		PlayerPrefs.SetInt("current_scene_index", current_scene_index);
 		scene_renderer.material.mainTexture = Scene_normal_Texture[current_scene_index];
 		sceneno = current_scene_index + 1;
-		left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, (float)50);
+		left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, 50);
 		if (sceneno == 1)
 		{
-			left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, (float)50);
-			right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, (float)0);
+			left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, 50);
+			right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, 0);
 		}
 		else
 		{
 			if (sceneno == 2 || sceneno == 3)
 			{
-				left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, (float)0);
-				right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, (float)0);
+				left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, 0);
+				right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, 0);
 			}
 			else
 			{
 				if (sceneno == 4)
 				{
-					left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, (float)0);
-					right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, (float)50);
+					left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, 0);
+					right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, 50);
 				}
 			}
 		}
@@ -207,22 +200,22 @@ public class selectscene : MonoBehaviour
 		sceneno = current_scene_index + 1;
 		if (sceneno == 1)
 		{
-			left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, (float)50);
-			right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, (float)0);
+			left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, 50);
+			right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, 0);
 		}
 		else
 		{
 			if (sceneno == 2 || sceneno == 3)
 			{
-				left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, (float)0);
-				right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, (float)0);
+				left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, 0);
+				right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, 0);
 			}
 			else
 			{
 				if (sceneno == 4)
 				{
-					left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, (float)0);
-					right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, (float)50);
+					left_renderer.transform.localPosition = new Vector3(-29.185f, -52.43068f, 0);
+					right_renderer.transform.localPosition = new Vector3(27.7183f, -52.43068f, 50);
 				}
 			}
 		}
@@ -249,19 +242,14 @@ public class selectscene : MonoBehaviour
 			scorrrr = objsceneno + 1;
 			PlayerPrefs.SetInt("unlockscene" + scorrrr, 1);
 		}
-		int num;
 		Vector3 vector;
-		int num2;
 		Vector3 vector2;
 		if (PlayerPrefs.GetInt("unlockscene" + objsceneno) == 1)
 		{
 			lock_renderer.GetComponent<Renderer>().enabled = false;
-			num = 7;
 			vector = lock_renderer.transform.localPosition;
-			float num3;
-			vector.z = num3 = num;
-			Vector3 vector3;
-			lock_renderer.transform.localPosition = vector3 = vector;
+			vector.z = 7;
+			lock_renderer.transform.localPosition = vector;
 			can_open_scene = true;
 			open_scene_no = objsceneno;
 		}
@@ -269,12 +257,9 @@ public class selectscene : MonoBehaviour
 		{
 			can_open_scene = false;
 			lock_renderer.GetComponent<Renderer>().enabled = true;
-			num2 = -7;
 			vector2 = lock_renderer.transform.localPosition;
-			float num4;
-			vector2.z = num4 = num2;
-			Vector3 vector3;
-			lock_renderer.transform.localPosition = vector3 = vector2;
+			vector2.z = -7;
+			lock_renderer.transform.localPosition = vector2;
 		}
 	}
 

@@ -12,10 +12,6 @@ public class setballmovements : MonoBehaviour
 	public GameObject object_position;
 	public float speedAdjust;
 
-	public setballmovements()
-	{
-	}
-
 	public virtual void Start()
 	{
 		is_setposition_of_ball = true;
@@ -27,10 +23,8 @@ public class setballmovements : MonoBehaviour
 		{
 			float x = GameObject.Find("new_ball").transform.position.x - 0.1f;
 			Vector3 vector = GameObject.Find("new_ball").transform.position;
-			float num;
-			vector.x = num = x;
-			Vector3 vector2;
-			GameObject.Find("new_ball").transform.position = vector2 = vector;
+			vector.x = x;
+			GameObject.Find("new_ball").transform.position = vector;
 			if (!(GameObject.Find("new_ball").transform.position.x > 0f))
 			{
 				is_setposition_of_ball = false;

@@ -13,10 +13,6 @@ public class soundrelatedwithball : MonoBehaviour
 	public AudioClip Sound_grill;
 	public AudioClip Sound_window;
 
-	public soundrelatedwithball()
-	{
-	}
-
 	public virtual void Start()
 	{
 		if (PlayerPrefs.GetInt("sound") == 0)

@@ -6,10 +6,6 @@ public class textur : MonoBehaviour
 {
 	public Texture2D hover;
 
-	public textur()
-	{
-	}
-
 	public virtual void OnMouseEnter()
 	{
 		Debug.Log("adfasdfad");
