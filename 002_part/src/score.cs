@@ -14,11 +14,11 @@ public class score : MonoBehaviour {
 	public Renderer[] bestscore_renderer;
 	public Texture2D[] ScoreMultiplier_texture;	
 	public Renderer ScoreMultiplier_renderer;
-	private	int ans ; 
-	private int a ; 
-	private int b;
-	private int c; 
-	private int d;
+	private	int rest ; 
+	private int ones ; 
+	private int tens;
+	private int hundreds; 
+	private int thousands;
 
 	public void Start ()
 	{
@@ -71,11 +71,11 @@ public class score : MonoBehaviour {
 		} else if (scores >= 10 && scores <= 99) {
 			
 			
-			ans = scores / 10;
-			a = scores - (ans * 10);
-			b = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
+			rest = scores / 10;
+			ones = scores - (rest * 10);
+			tens = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (54.61671f, 89.25182f, 50.32404f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (51.32783f, 89.25182f, 50.32404f);
 			Numbers_renderer [1].GetComponent<Renderer> ().enabled = true;
@@ -86,15 +86,15 @@ public class score : MonoBehaviour {
 		} else if (scores >= 100 && scores <= 999) {
 			
 			
-			ans = scores;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
-			Numbers_renderer [2].material.mainTexture = Numbers_texture [c];
+			rest = scores;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
+			Numbers_renderer [2].material.mainTexture = Numbers_texture [hundreds];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (58.08956f, 89.25182f, 50.32404f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (54.61671f, 89.25182f, 50.32404f);
 			Numbers_renderer [2].transform.localPosition = new Vector3 (51.32783f, 89.25182f, 50.32404f);
@@ -105,18 +105,18 @@ public class score : MonoBehaviour {
 			Numbers_renderer [3].GetComponent<Renderer> ().enabled = false;
 		} else if (scores >= 1000 && scores <= 9999) {
 			
-			ans = scores;
-			d = ans / 1000;
-			ans = ans - d * 1000;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
-			Numbers_renderer [2].material.mainTexture = Numbers_texture [c];
-			Numbers_renderer [3].material.mainTexture = Numbers_texture [d];
+			rest = scores;
+			thousands = rest / 1000;
+			rest = rest - thousands * 1000;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
+			Numbers_renderer [2].material.mainTexture = Numbers_texture [hundreds];
+			Numbers_renderer [3].material.mainTexture = Numbers_texture [thousands];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (61.43066f, 89.25182f, 50.32404f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (58.08956f, 89.25182f, 50.32404f);
 			Numbers_renderer [2].transform.localPosition = new Vector3 (54.61671f, 89.25182f, 50.32404f);
@@ -138,11 +138,11 @@ public class score : MonoBehaviour {
 		} else if (scores >= 10 && scores <= 99) {
 			
 			
-			ans = scores / 10;
-			a = scores - (ans * 10);
-			b = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
+			rest = scores / 10;
+			ones = scores - (rest * 10);
+			tens = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (40.95031f, 71.7092f, 50.32404f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (36.46917f, 71.7092f, 50.32404f);
 			Numbers_renderer [1].GetComponent<Renderer> ().enabled = true;
@@ -153,15 +153,15 @@ public class score : MonoBehaviour {
 		} else if (scores >= 100 && scores <= 999) {
 			
 			
-			ans = scores;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
-			Numbers_renderer [2].material.mainTexture = Numbers_texture [c];
+			rest = scores;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
+			Numbers_renderer [2].material.mainTexture = Numbers_texture [hundreds];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (43.36998f, 71.7092f, 50.32404f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (38.88884f, 71.7092f, 50.32404f);
 			Numbers_renderer [2].transform.localPosition = new Vector3 (34.39014f, 71.7092f, 50.32404f);
@@ -172,18 +172,18 @@ public class score : MonoBehaviour {
 			Numbers_renderer [3].GetComponent<Renderer> ().enabled = false;
 		} else if (scores >= 1000 && scores <= 9999) {
 			
-			ans = scores;
-			d = ans / 1000;
-			ans = ans - d * 1000;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
-			Numbers_renderer [2].material.mainTexture = Numbers_texture [c];
-			Numbers_renderer [3].material.mainTexture = Numbers_texture [d];
+			rest = scores;
+			thousands = rest / 1000;
+			rest = rest - thousands * 1000;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
+			Numbers_renderer [2].material.mainTexture = Numbers_texture [hundreds];
+			Numbers_renderer [3].material.mainTexture = Numbers_texture [thousands];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (45.90446f, 71.7092f, 50.32404f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (41.35359f, 71.7092f, 50.32404f);
 			Numbers_renderer [2].transform.localPosition = new Vector3 (36.87245f, 71.7092f, 50.32404f);
@@ -202,11 +202,11 @@ public class score : MonoBehaviour {
 		} else if (scores >= 10 && scores <= 99) {
 			
 			
-			ans = scores / 10;
-			a = scores - (ans * 10);
-			b = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
+			rest = scores / 10;
+			ones = scores - (rest * 10);
+			tens = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (-43.92951f, 83.6858f, 50.32405f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (-47.44944f, 83.6858f, 50.32405f);
 			Numbers_renderer [1].GetComponent<Renderer> ().enabled = true;
@@ -217,15 +217,15 @@ public class score : MonoBehaviour {
 		} else if (scores >= 100 && scores <= 999) {
 			
 			
-			ans = scores;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
-			Numbers_renderer [2].material.mainTexture = Numbers_texture [c];
+			rest = scores;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
+			Numbers_renderer [2].material.mainTexture = Numbers_texture [hundreds];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (-40.44914f, 83.6858f, 50.32405f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (-43.92951f, 83.6858f, 50.32405f);
 			Numbers_renderer [2].transform.localPosition = new Vector3 (-47.44944f, 83.6858f, 50.32405f);
@@ -236,18 +236,18 @@ public class score : MonoBehaviour {
 			Numbers_renderer [3].GetComponent<Renderer> ().enabled = false;
 		} else if (scores >= 1000 && scores <= 9999) {
 			
-			ans = scores;
-			d = ans / 1000;
-			ans = ans - d * 1000;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
-			Numbers_renderer [2].material.mainTexture = Numbers_texture [c];
-			Numbers_renderer [3].material.mainTexture = Numbers_texture [d];
+			rest = scores;
+			thousands = rest / 1000;
+			rest = rest - thousands * 1000;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
+			Numbers_renderer [2].material.mainTexture = Numbers_texture [hundreds];
+			Numbers_renderer [3].material.mainTexture = Numbers_texture [thousands];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (-36.94954f, 83.6858f, 50.32405f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (-40.44914f, 83.6858f, 50.32405f);
 			Numbers_renderer [2].transform.localPosition = new Vector3 (-43.92951f, 83.6858f, 50.32405f);
@@ -266,11 +266,11 @@ public class score : MonoBehaviour {
 		} else if (scores >= 10 && scores <= 99) {
 			
 			
-			ans = scores / 10;
-			a = scores - (ans * 10);
-			b = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
+			rest = scores / 10;
+			ones = scores - (rest * 10);
+			tens = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (-34.1524f, 62.71304f, 50.32405f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (-39.75287f, 62.71304f, 50.32405f);
 			Numbers_renderer [1].GetComponent<Renderer> ().enabled = true;
@@ -281,15 +281,15 @@ public class score : MonoBehaviour {
 		} else if (scores >= 100 && scores <= 999) {
 			
 			
-			ans = scores;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
-			Numbers_renderer [2].material.mainTexture = Numbers_texture [c];
+			rest = scores;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
+			Numbers_renderer [2].material.mainTexture = Numbers_texture [hundreds];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (-29.1472f, 62.71304f, 50.32405f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (-34.1524f, 62.71304f, 50.32405f);
 			Numbers_renderer [2].transform.localPosition = new Vector3 (-39.75287f, 62.71304f, 50.32405f);
@@ -300,18 +300,18 @@ public class score : MonoBehaviour {
 			Numbers_renderer [3].GetComponent<Renderer> ().enabled = false;
 		} else if (scores >= 1000 && scores <= 9999) {
 			
-			ans = scores;
-			d = ans / 1000;
-			ans = ans - d * 1000;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			Numbers_renderer [0].material.mainTexture = Numbers_texture [a];
-			Numbers_renderer [1].material.mainTexture = Numbers_texture [b];
-			Numbers_renderer [2].material.mainTexture = Numbers_texture [c];
-			Numbers_renderer [3].material.mainTexture = Numbers_texture [d];
+			rest = scores;
+			thousands = rest / 1000;
+			rest = rest - thousands * 1000;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			Numbers_renderer [0].material.mainTexture = Numbers_texture [ones];
+			Numbers_renderer [1].material.mainTexture = Numbers_texture [tens];
+			Numbers_renderer [2].material.mainTexture = Numbers_texture [hundreds];
+			Numbers_renderer [3].material.mainTexture = Numbers_texture [thousands];
 			Numbers_renderer [0].transform.localPosition = new Vector3 (-23.74585f, 62.71304f, 50.32405f);
 			Numbers_renderer [1].transform.localPosition = new Vector3 (-29.1472f, 62.71304f, 50.32405f);
 			Numbers_renderer [2].transform.localPosition = new Vector3 (-34.1524f, 62.71304f, 50.32405f);
@@ -339,11 +339,11 @@ public class score : MonoBehaviour {
 			
 			
 			
-			ans = best_score / 10;
-			a = best_score - (ans * 10);
-			b = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
+			rest = best_score / 10;
+			ones = best_score - (rest * 10);
+			tens = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (52.16997f, 94.41817f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (48.13768f, 94.41817f, 50.32404f);
 			bestscore_renderer [1].GetComponent<Renderer> ().enabled = true;
@@ -354,15 +354,15 @@ public class score : MonoBehaviour {
 		} else if (best_score >= 100 && best_score <= 999) {
 			
 			
-			ans = best_score;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
-			bestscore_renderer [2].material.mainTexture = Numbers_texture [c];
+			rest = best_score;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
+			bestscore_renderer [2].material.mainTexture = Numbers_texture [hundreds];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (55.57056f, 94.41817f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (52.16997f, 94.41817f, 50.32404f);
 			bestscore_renderer [2].transform.localPosition = new Vector3 (48.13768f, 94.41817f, 50.32404f);
@@ -373,18 +373,18 @@ public class score : MonoBehaviour {
 			bestscore_renderer [3].GetComponent<Renderer> ().enabled = false;
 		} else if (best_score >= 1000 && best_score <= 9999) {
 			
-			ans = best_score;
-			d = ans / 1000;
-			ans = ans - d * 1000;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
-			bestscore_renderer [2].material.mainTexture = Numbers_texture [c];
-			bestscore_renderer [3].material.mainTexture = Numbers_texture [d];
+			rest = best_score;
+			thousands = rest / 1000;
+			rest = rest - thousands * 1000;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
+			bestscore_renderer [2].material.mainTexture = Numbers_texture [hundreds];
+			bestscore_renderer [3].material.mainTexture = Numbers_texture [thousands];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (59.54867f, 94.41817f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (55.57056f, 94.41817f, 50.32404f);
 			bestscore_renderer [2].transform.localPosition = new Vector3 (52.16997f, 94.41817f, 50.32404f);
@@ -411,11 +411,11 @@ public class score : MonoBehaviour {
 			
 			
 			
-			ans = best_score / 10;
-			a = best_score - (ans * 10);
-			b = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
+			rest = best_score / 10;
+			ones = best_score - (rest * 10);
+			tens = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (40.95031f, 82.0317f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (36.46917f, 82.0317f, 50.32404f);
 			bestscore_renderer [1].GetComponent<Renderer> ().enabled = true;
@@ -426,15 +426,15 @@ public class score : MonoBehaviour {
 		} else if (best_score >= 100 && best_score <= 999) {
 			
 			
-			ans = best_score;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
-			bestscore_renderer [2].material.mainTexture = Numbers_texture [c];
+			rest = best_score;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
+			bestscore_renderer [2].material.mainTexture = Numbers_texture [hundreds];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (43.36998f, 82.0317f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (38.88884f, 82.0317f, 50.32404f);
 			bestscore_renderer [2].transform.localPosition = new Vector3 (34.39014f, 82.0317f, 50.32404f);
@@ -445,18 +445,18 @@ public class score : MonoBehaviour {
 			bestscore_renderer [3].GetComponent<Renderer> ().enabled = false;
 		} else if (best_score >= 1000 && best_score <= 9999) {
 			
-			ans = best_score;
-			d = ans / 1000;
-			ans = ans - d * 1000;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
-			bestscore_renderer [2].material.mainTexture = Numbers_texture [c];
-			bestscore_renderer [3].material.mainTexture = Numbers_texture [d];
+			rest = best_score;
+			thousands = rest / 1000;
+			rest = rest - thousands * 1000;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
+			bestscore_renderer [2].material.mainTexture = Numbers_texture [hundreds];
+			bestscore_renderer [3].material.mainTexture = Numbers_texture [thousands];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (45.90446f, 82.0317f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (41.35359f, 82.0317f, 50.32404f);
 			bestscore_renderer [2].transform.localPosition = new Vector3 (36.87245f, 82.0317f, 50.32404f);
@@ -482,11 +482,11 @@ public class score : MonoBehaviour {
 		} else if (best_score >= 10 && best_score <= 99) {
 			
 			
-			ans = best_score / 10;
-			a = best_score - (ans * 10);
-			b = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
+			rest = best_score / 10;
+			ones = best_score - (rest * 10);
+			tens = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (-47.29563f, 89.83347f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (-51.01347f, 89.83347f, 50.32404f);
 			bestscore_renderer [1].GetComponent<Renderer> ().enabled = true;
@@ -497,15 +497,15 @@ public class score : MonoBehaviour {
 		} else if (best_score >= 100 && best_score <= 999) {
 			
 			
-			ans = best_score;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
-			bestscore_renderer [2].material.mainTexture = Numbers_texture [c];
+			rest = best_score;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
+			bestscore_renderer [2].material.mainTexture = Numbers_texture [hundreds];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (-43.15151f, 89.83347f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (-47.29563f, 89.83347f, 50.32404f);
 			bestscore_renderer [2].transform.localPosition = new Vector3 (-51.01347f, 89.83347f, 50.32404f);
@@ -516,18 +516,18 @@ public class score : MonoBehaviour {
 			bestscore_renderer [3].GetComponent<Renderer> ().enabled = false;
 		} else if (best_score >= 1000 && best_score <= 9999) {
 			
-			ans = best_score;
-			d = ans / 1000;
-			ans = ans - d * 1000;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
-			bestscore_renderer [2].material.mainTexture = Numbers_texture [c];
-			bestscore_renderer [3].material.mainTexture = Numbers_texture [d];
+			rest = best_score;
+			thousands = rest / 1000;
+			rest = rest - thousands * 1000;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
+			bestscore_renderer [2].material.mainTexture = Numbers_texture [hundreds];
+			bestscore_renderer [3].material.mainTexture = Numbers_texture [thousands];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (-39.32687f, 89.83347f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (-43.15151f, 89.83347f, 50.32404f);
 			bestscore_renderer [2].transform.localPosition = new Vector3 (-47.29563f, 89.83347f, 50.32404f);
@@ -551,11 +551,11 @@ public class score : MonoBehaviour {
 		} else if (best_score >= 10 && best_score <= 99) {
 			
 			
-			ans = best_score / 10;
-			a = best_score - (ans * 10);
-			b = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
+			rest = best_score / 10;
+			ones = best_score - (rest * 10);
+			tens = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (-37.07413f, 82.67844f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (-42.83628f, 81.48589f, 50.32404f);
 			bestscore_renderer [1].GetComponent<Renderer> ().enabled = true;
@@ -566,15 +566,15 @@ public class score : MonoBehaviour {
 		} else if (best_score >= 100 && best_score <= 999) {
 			
 			
-			ans = best_score;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
-			bestscore_renderer [2].material.mainTexture = Numbers_texture [c];
+			rest = best_score;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
+			bestscore_renderer [2].material.mainTexture = Numbers_texture [hundreds];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (-31.22643f, 83.35988f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (-37.07413f, 82.67844f, 50.32404f);
 			bestscore_renderer [2].transform.localPosition = new Vector3 (-42.83628f, 81.48589f, 50.32404f);
@@ -585,18 +585,18 @@ public class score : MonoBehaviour {
 			bestscore_renderer [3].GetComponent<Renderer> ().enabled = false;
 		} else if (best_score >= 1000 && best_score <= 9999) {
 			
-			ans = best_score;
-			d = ans / 1000;
-			ans = ans - d * 1000;
-			c = ans / 100;
-			ans = ans - c * 100;
-			b = ans / 10;
-			ans = ans - b * 10;
-			a = ans;
-			bestscore_renderer [0].material.mainTexture = Numbers_texture [a];
-			bestscore_renderer [1].material.mainTexture = Numbers_texture [b];
-			bestscore_renderer [2].material.mainTexture = Numbers_texture [c];
-			bestscore_renderer [3].material.mainTexture = Numbers_texture [d];
+			rest = best_score;
+			thousands = rest / 1000;
+			rest = rest - thousands * 1000;
+			hundreds = rest / 100;
+			rest = rest - hundreds * 100;
+			tens = rest / 10;
+			rest = rest - tens * 10;
+			ones = rest;
+			bestscore_renderer [0].material.mainTexture = Numbers_texture [ones];
+			bestscore_renderer [1].material.mainTexture = Numbers_texture [tens];
+			bestscore_renderer [2].material.mainTexture = Numbers_texture [hundreds];
+			bestscore_renderer [3].material.mainTexture = Numbers_texture [thousands];
 			bestscore_renderer [0].transform.localPosition = new Vector3 (-25.17071f, 83.70058f, 50.32404f);
 			bestscore_renderer [1].transform.localPosition = new Vector3 (-31.22643f, 83.35988f, 50.32404f);
 			bestscore_renderer [2].transform.localPosition = new Vector3 (-37.07413f, 82.67844f, 50.32404f);
