@@ -173,7 +173,7 @@ public class GUI_Controller : MonoBehaviour
         if(BloodFadeBool==true){
 
             // A 1280x800 rect in reference units covers the whole screen after scaling.
-            GUI.DrawTexture(new Rect(0, 0, 1280, 800), BloodFade);
+            GUI.DrawTexture(new Rect(0, 0, originalWidth, originalHeight), BloodFade);
         }
 
         if (resume == true)
@@ -212,7 +212,7 @@ public class GUI_Controller : MonoBehaviour
 
             if (pause == true)
             {
-                GUI.DrawTexture(new Rect(0, 0, 1280, 800), pausebgtext);
+                GUI.DrawTexture(new Rect(0, 0, originalWidth, originalHeight), pausebgtext);
 
                 if (GUI.Button(new Rect(originalWidth / 2 + 290, originalHeight / 2.0f - 90, 230, 80), "", resumestyle))
                 {
@@ -235,8 +235,8 @@ public class GUI_Controller : MonoBehaviour
                 if (GUI.Button(new Rect(originalWidth / 2 + 290, originalHeight / 2.0f + 90, 230, 80), "", homestyle))
                 {
                     gamestart = true;
-                    Radar f = playerRadarScript.GetComponent<Radar>();
-                    f.DestroypreviousRadarPrefabs();
+                    Radar radar = playerRadarScript.GetComponent<Radar>();
+                    radar.DestroypreviousRadarPrefabs();
                     Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
                     Handheld.StartActivityIndicator();
                     SceneManager.LoadScene("Menu");
@@ -289,7 +289,7 @@ public class GUI_Controller : MonoBehaviour
                     adstatus = false;
                 }
                 Time.timeScale = 0;
-                GUI.DrawTexture(new Rect(0, 0, 1280, 800), completebgtext);
+                GUI.DrawTexture(new Rect(0, 0, originalWidth, originalHeight), completebgtext);
 
                 // Next appears only up to level 19. It adds 1 to currentLevel and reloads the same
                 // scene.
@@ -319,8 +319,8 @@ public class GUI_Controller : MonoBehaviour
                 if (GUI.Button(new Rect(originalWidth / 2 + 290, originalHeight / 2.0f + 90, 230, 80), "", homestyle))
                 {
                     gamestart = true;
-                    Radar f = playerRadarScript.GetComponent<Radar>();
-                    f.DestroypreviousRadarPrefabs();
+                    Radar radar = playerRadarScript.GetComponent<Radar>();
+                    radar.DestroypreviousRadarPrefabs();
                     Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
                     Handheld.StartActivityIndicator();
                     SceneManager.LoadScene("Menu");
@@ -340,7 +340,7 @@ public class GUI_Controller : MonoBehaviour
                     adstatus = false;
                     GameObject.Find("GameObjectAds").GetComponent<GoogleMobileAdsDemoScript>().ShowInterstitial();
                 }
-                GUI.DrawTexture(new Rect(0, 0, 1280, 800), failedbgtext);
+                GUI.DrawTexture(new Rect(0, 0, originalWidth, originalHeight), failedbgtext);
 
                 if (GUI.Button(new Rect(originalWidth / 2 + 290, originalHeight / 2.0f - 90, 230, 80), "", retrystyle))
                 {
@@ -355,8 +355,8 @@ public class GUI_Controller : MonoBehaviour
                 if (GUI.Button(new Rect(originalWidth / 2 + 290, originalHeight / 2.0f, 230, 80), "", homestyle))
                 {
                     gamestart = true;
-                    Radar f = playerRadarScript.GetComponent<Radar>();
-                    f.DestroypreviousRadarPrefabs();
+                    Radar radar = playerRadarScript.GetComponent<Radar>();
+                    radar.DestroypreviousRadarPrefabs();
                     Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
                     Handheld.StartActivityIndicator();
                     SceneManager.LoadScene("Menu");

@@ -139,9 +139,9 @@ public class GameController : MonoBehaviour
 
 			spawnEnemies(spawnThisEnemyPack);
 
-			Radar f = playerRadarScript.GetComponent<Radar> ();
-			f.DestroypreviousRadarPrefabs ();
-			f.callFunction ();
+			Radar radar = playerRadarScript.GetComponent<Radar> ();
+			radar.DestroypreviousRadarPrefabs ();
+			radar.callFunction ();
         }
     }
 

@@ -134,10 +134,9 @@ public class TPSA_AI_ZombieBehaviour : MonoBehaviour
 			if( currentStateInfoTag(0) == 
 				AttackHashTag)
 			{
-				float aI = currentAnimationTime(0);
 				// Attack() only deals damage once the attack clip is past its first 1%
 				// (normalizedTime 0 is the start, 1 the end of one loop).
-				if (aI > 0.01f)
+				if (currentAnimationTime(0) > 0.01f)
 				{
 					isAttacking = true;
 				} 
@@ -300,22 +299,19 @@ public class TPSA_AI_ZombieBehaviour : MonoBehaviour
 		}
 		else
 		{
-			float agentSpeed = agent.desiredVelocity.magnitude;
-			CurrentSpeed = agentSpeed;
+			CurrentSpeed = agent.desiredVelocity.magnitude;
 		}
 	}
 	
 	int currentStateInfoTag(int layer)
 	{
-		int result = animator.GetCurrentAnimatorStateInfo(layer).tagHash;
-		return result;
+		return animator.GetCurrentAnimatorStateInfo(layer).tagHash;
 	}
 	
 	// control of the time of the current animation, in general
 	float currentAnimationTime(int layer)
 	{
-		float result = animator.GetCurrentAnimatorStateInfo(layer).normalizedTime;
-		return result;
+		return animator.GetCurrentAnimatorStateInfo(layer).normalizedTime;
 	}
 	
 	// the path has ended

@@ -48,17 +48,17 @@
     {
     if(credit_p.transform.position.y < 77.66246f)
     {
-            var p_x = credit_p.transform.position.y +20*Time.deltaTime;//speed is 20 here
-            var t_x = credit_p.transform.position;
-            t_x.y=p_x;
-            credit_p.transform.position=t_x;
+            var p_y = credit_p.transform.position.y +20*Time.deltaTime;//speed is 20 here
+            var t_y = credit_p.transform.position;
+            t_y.y=p_y;
+            credit_p.transform.position=t_y;
     }
     else
     {
-            var p_x = -39;
-            var t_x = credit_p.transform.position;
-            t_x.y=p_x;
-            credit_p.transform.position=t_x;
+            var p_y = -39;
+            var t_y = credit_p.transform.position;
+            t_y.y=p_y;
+            credit_p.transform.position=t_y;
 
     }
 
